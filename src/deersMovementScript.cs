@@ -224,9 +224,9 @@ public class deersMovementScript : MonoBehaviour {
 		if(flag){
 				if(enableFlag == 6)
 					enableFlag = 0;			
-			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position,targetForLevel2[enableFlag].position,step);
-			findEnableDeers[0].transform.LookAt(targetForLevel2[enableFlag]);
-			distance =Vector3.Distance(findEnableDeers[0].transform.position, targetForLevel2[enableFlag].position);
+			findEnableDeers[0].transform.position = Vector3.MoveTowards(findEnableDeers[0].transform.position,targetForLevel3[enableFlag].position,step);
+			findEnableDeers[0].transform.LookAt(targetForLevel3[enableFlag]);
+			distance =Vector3.Distance(findEnableDeers[0].transform.position, targetForLevel3[enableFlag].position);
 			if(distance >= 10f){}
 			else
 				enableFlag++;
@@ -234,9 +234,9 @@ public class deersMovementScript : MonoBehaviour {
 		if(flag1){
 				if(enableFlag1 == 6)
 					enableFlag1 = 0;			
-			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position,targetForLevel2[enableFlag1].position,step);
-			findEnableDeers[1].transform.LookAt(targetForLevel2[enableFlag1]);
-			distance1 =Vector3.Distance(findEnableDeers[1].transform.position, targetForLevel2[enableFlag1].position);
+			findEnableDeers[1].transform.position = Vector3.MoveTowards(findEnableDeers[1].transform.position,targetForLevel3[enableFlag1].position,step);
+			findEnableDeers[1].transform.LookAt(targetForLevel3[enableFlag1]);
+			distance1 =Vector3.Distance(findEnableDeers[1].transform.position, targetForLevel3[enableFlag1].position);
 			if(distance1 >= 10f){}
 			else
 				enableFlag1++;
@@ -244,9 +244,9 @@ public class deersMovementScript : MonoBehaviour {
 		if(flag2){
 				if(enableFlag2 == 6)
 					enableFlag2 = 0;			
-			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position,targetForLevel2[enableFlag2].position,step);
-			findEnableDeers[2].transform.LookAt(targetForLevel2[enableFlag2]);
-			distance2 =Vector3.Distance(findEnableDeers[2].transform.position, targetForLevel2[enableFlag2].position);
+			findEnableDeers[2].transform.position = Vector3.MoveTowards(findEnableDeers[2].transform.position,targetForLevel3[enableFlag2].position,step);
+			findEnableDeers[2].transform.LookAt(targetForLevel3[enableFlag2]);
+			distance2 =Vector3.Distance(findEnableDeers[2].transform.position, targetForLevel3[enableFlag2].position);
 			if(distance2 >= 10f){}
 			else
 				enableFlag2++;

@@ -34,8 +34,8 @@ public AudioClip walkingSound;
 
   public void onRnunning () 
 	{ 
-	Debug.Log("running ----"+walkingSound);
-    audioSource3.PlayOneShot(walkingSound);
+	Debug.Log("running ----"+runnigSound);
+    audioSource3.PlayOneShot(runnigSound);
 
 	}
   public void onCrouching () 
