@@ -25,6 +25,13 @@ public class Play
 		return new Play (File.ReadAllLines (prefs));
 	}
 
+	public static Play Hunt (int level, params string[] savedPrefs)
+	{
+		Play play = new Play (savedPrefs.Append ("levelNo=" + level).ToArray ());
+		play.Do ("load LoadingScene");
+		return play;
+	}
+
 	public void Do (params string[] commands)
 	{
 		foreach (string command in commands)
@@ -41,6 +48,11 @@ public class Play
 	public bool Drawn (string textOrStyle)
 	{
 		return GUI.drawn.Any (d => d.text == textOrStyle || d.style == textOrStyle);
+	}
+
+	public void Shoot (string part)
+	{
+		Do ("aim " + part, "tap 924 658");
 	}
 
 	public static int Pref (string key)
