@@ -20,7 +20,7 @@ namespace UnityEngine
 		// Where sounds, scene loads and opened addresses are printed.
 		public static TextWriter output = Console.Out;
 
-		internal static readonly List<Object> destroying = new List<Object> ();
+		internal static readonly List<GameObject> destroying = new List<GameObject> ();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine> ();
 		internal static string loading;
 		static int frame;
@@ -86,7 +86,7 @@ namespace UnityEngine
 					Call (b, "OnGUI");
 				}
 			GUI.click = null;
-			foreach (Object o in destroying.ToArray ())
+			foreach (GameObject o in destroying.ToArray ())
 				Remove (o);
 			destroying.Clear ();
 			if (loading == null)
@@ -118,8 +118,9 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Live ()
 		{
-			return objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToArray ()
-				.Where (b => !b.destroyed && b.gameObject.activeInHierarchy);
+			// A snapshot of the behaviours, each still asked whether its object is active when its turn comes.
+			return objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToArray ()
+				.Where (b => b.gameObject.activeInHierarchy);
 		}
 
 		static void Call (MonoBehaviour b, string method)
@@ -137,31 +138,17 @@ namespace UnityEngine
 			return o.transform.parent == null ? o : Root (o.transform.parent.gameObject);
 		}
 
-		static void Remove (Object o)
+		// Destroys the object and its children; OnDestroy runs and their coroutines stop.
+		static void Remove (GameObject go)
 		{
-			GameObject go = o as GameObject;
-			if (go == null) {
-				Component c = (Component)o;
-				c.gameObject.components.Remove (c);
-				Gone (c);
-				return;
-			}
 			foreach (GameObject child in objects.Where (x => x.transform.parent == go.transform).ToArray ())
 				Remove (child);
 			if (!objects.Remove (go))
 				return;
-			go.destroyed = true;
-			foreach (Component c in go.components)
-				Gone (c);
-		}
-
-		static void Gone (Component c)
-		{
-			c.destroyed = true;
-			coroutines.RemoveAll (r => r.owner == c);
-			MonoBehaviour b = c as MonoBehaviour;
-			if (b != null && b.awoken)
-				Call (b, "OnDestroy");
+			coroutines.RemoveAll (r => r.owner.gameObject == go);
+			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour> ())
+				if (b.awoken)
+					Call (b, "OnDestroy");
 		}
 	}
 

@@ -11,7 +11,6 @@ namespace UnityEngine
 	public class Object
 	{
 		string objectName;
-		internal bool destroyed;
 
 		public string name {
 			get { Component c = this as Component; return c != null ? c.gameObject.name : objectName; }
@@ -21,7 +20,7 @@ namespace UnityEngine
 		// Takes effect at the end of the frame.
 		public static void Destroy (Object obj)
 		{
-			Engine.destroying.Add (obj);
+			Engine.destroying.Add ((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad (Object target)
@@ -57,12 +56,9 @@ namespace UnityEngine
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
-		// Unity stops an object's coroutines when it is deactivated.
 		public void SetActive (bool value)
 		{
 			active = value;
-			if (!value)
-				Engine.coroutines.RemoveAll (c => c.owner.gameObject == this);
 		}
 
 		public Component AddComponent (Type type)
