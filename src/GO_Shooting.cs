@@ -29,14 +29,14 @@ public class GO_Shooting : MonoBehaviour
 	{
 		if(shootbuttonFlag==true && Input.touches.Length>0)
 		{
+			fingerCount1 = 0;
 			foreach (Touch touch in Input.touches) {
-				// The count ends at 1 only if the last touch processed is a new tap on the button
-				// after the cooldown. Any other touch resets it to 0.
+				// The count is 1 when a touch of this frame is a new tap on the button after the
+				// cooldown, whatever other touches are held.
 				if (touch.phase == TouchPhase.Began && shootButton.HitTest (touch.position) && Time.time>nextFire) {
 					nextFire=Time.time + fireRate;
 					fingerCount1++;
-				} else
-					fingerCount1 = 0;
+				}
 			}
 			if (fingerCount1 == 1) {
 				shootButtonSelector.enabled = true;

@@ -1094,6 +1094,12 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
+						disableNextButton = true;
+						PlayerPrefs.SetInt("levelNo",12);
+						PlayerPrefs.SetInt("flagForlevelNo12",1);
+						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
+						savedCash = PlayerPrefs.GetInt("totalCash");
+						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
 						PlayerPrefs.SetInt("previousLevel",11);
 		Debug.Log("level Complete");
 		Time.timeScale = 0;
@@ -1125,6 +1131,12 @@ public class deersMovementScript : MonoBehaviour {
 
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
+						disableNextButton = true;
+						PlayerPrefs.SetInt("levelNo",13);
+						PlayerPrefs.SetInt("flagForlevelNo13",1);
+						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
+						savedCash = PlayerPrefs.GetInt("totalCash");
+						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
 						PlayerPrefs.SetInt("previousLevel",12);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1156,6 +1168,12 @@ public class deersMovementScript : MonoBehaviour {
 
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
+						disableNextButton = true;
+						PlayerPrefs.SetInt("levelNo",14);
+						PlayerPrefs.SetInt("flagForlevelNo14",1);
+						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
+						savedCash = PlayerPrefs.GetInt("totalCash");
+						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
 						PlayerPrefs.SetInt("previousLevel",13);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1178,6 +1196,12 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2 && !flag3){
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
+						disableNextButton = true;
+						PlayerPrefs.SetInt("levelNo",15);
+						PlayerPrefs.SetInt("flagForlevelNo15",1);
+						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
+						savedCash = PlayerPrefs.GetInt("totalCash");
+						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
 						PlayerPrefs.SetInt("previousLevel",14);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1200,6 +1224,9 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2 && !flag3){
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
+						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
+						savedCash = PlayerPrefs.GetInt("totalCash");
+						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
 						PlayerPrefs.SetInt("previousLevel",15);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;

@@ -45,6 +45,18 @@ public class HuntTests
 		Assert.Equal (2, Play.Pref ("levelNo"));
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (Play.Find ("brown3").activeSelf);
+
+		play = Play.Hunt (11, "totalCash=50");
+		foreach (string deer in new[] { "blak1", "brown1", "brown2", "white1" }) {
+			play.Shoot (deer + "/head");
+			play.Do ("wait 1");
+		}
+		play.Do ("wait 2");
+		Assert.True (play.Drawn ("1400"));
+		Assert.Equal (1450, Play.Pref ("totalCash"));
+		Assert.Equal (1, Play.Pref ("flagForlevelNo12"));
+		play.Click ("Next");
+		Assert.Equal (12, Play.Pref ("levelNo"));
 	}
 
 	[Fact]
@@ -145,6 +157,17 @@ public class HuntTests
 		play.Do ("wait 0.7");
 		play.Shoot ("brown2/body");
 		Assert.Equal ("die", Playing ("brown2"));
+
+		// A tap fires while another finger is held on the joystick, whichever touch comes last.
+		play = Play.Hunt (1);
+		play.Do ("aim brown1/body");
+		Input.touches = new[] {
+			new Touch { phase = TouchPhase.Began, position = new Vector2 (924, 110) },
+			new Touch { phase = TouchPhase.Moved, position = new Vector2 (120, 120) }
+		};
+		Engine.Frame (Game.FrameSeconds);
+		Input.touches = new Touch[0];
+		Assert.Equal ("die", Playing ("brown1"));
 	}
 
 	[Fact]
