@@ -230,7 +230,6 @@ public static class Scenes
 	}
 
 	// A level's path: 6 targets round the hunter (12 from level 11), turned a little for each level.
-
 	static Transform[] Path (int level)
 	{
 		int count = level <= 10 ? 6 : 12;
