@@ -58,7 +58,7 @@ public class deersMovementScript : MonoBehaviour {
 	[System.NonSerializedAttribute]
 	public static string  hitonhead;
 	  [System.NonSerializedAttribute]
-	public static bool disableNextButton = true;
+	public static bool enableNextButton = true;
 	
 	[System.NonSerializedAttribute]
 	public static bool  flagForSpecificHit;
@@ -666,7 +666,7 @@ public class deersMovementScript : MonoBehaviour {
 		yield return new WaitForSeconds(2);
 	 	stringForHuntComplete = "Hunt Failed";
 	 	shooting_Script.huntStatus = false;
-		disableNextButton = false;
+		enableNextButton = false;
 		resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
 	savedCash	= PlayerPrefs.GetInt("totalCash");
@@ -709,7 +709,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",2);
 						PlayerPrefs.SetInt("flagForlevelNo2",1);
 				
@@ -744,7 +744,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",3);
 						PlayerPrefs.SetInt("flagForlevelNo3",1);
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -777,7 +777,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",4);
 						PlayerPrefs.SetInt("flagForlevelNo4",1);
 	Debug.Log("level Complete");
@@ -811,7 +811,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);					
 						stringForHuntComplete = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",5);
 						PlayerPrefs.SetInt("flagForlevelNo5",1);
 		Debug.Log("level Complete");
@@ -843,7 +843,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);					
 						stringForHuntComplete = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",6);
 						PlayerPrefs.SetInt("flagForlevelNo6",1);
 					Debug.Log("level Complete");
@@ -878,7 +878,7 @@ public class deersMovementScript : MonoBehaviour {
 						if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);					
 						stringForHuntComplete = "Hunt Complete";
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",7);
 						PlayerPrefs.SetInt("flagForlevelNo7",1);
 						
@@ -892,7 +892,7 @@ public class deersMovementScript : MonoBehaviour {
 						else{
 							yield return new WaitForSeconds(1);
 							stringForHuntComplete = "Hunt Failed";
-							disableNextButton = false;
+							enableNextButton = false;
 						}
 						shooting_Script.huntStatus = false;
 	Debug.Log("level Complete11111");
@@ -917,7 +917,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",8);
 						PlayerPrefs.SetInt("flagForlevelNo8",1);
 		
@@ -930,7 +930,7 @@ public class deersMovementScript : MonoBehaviour {
 					else{
 						yield return new WaitForSeconds(2);
 						stringForHuntComplete = "Hunt Failed";
-							disableNextButton = false;
+							enableNextButton = false;
 					}
 					shooting_Script.huntStatus = false;
 		Debug.Log("level Complete");
@@ -956,7 +956,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",9);
 						PlayerPrefs.SetInt("flagForlevelNo9",1);
 		
@@ -969,7 +969,7 @@ public class deersMovementScript : MonoBehaviour {
 					else{
 						yield return new WaitForSeconds(2);
 						stringForHuntComplete = "Hunt Failed";
-							disableNextButton = false;
+							enableNextButton = false;
 					}
 					shooting_Script.huntStatus = false;
 		Debug.Log("level Complete");
@@ -1000,7 +1000,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",10);
 						PlayerPrefs.SetInt("flagForlevelNo10",1);
 		
@@ -1013,7 +1013,7 @@ public class deersMovementScript : MonoBehaviour {
 					else{
 						yield return new WaitForSeconds(2);
 							stringForHuntComplete = "Hunt Failed";
-							disableNextButton = false;
+							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
 	savedCash	= PlayerPrefs.GetInt("totalCash");
@@ -1046,7 +1046,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",10);
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
@@ -1057,7 +1057,7 @@ public class deersMovementScript : MonoBehaviour {
 					else{
 						yield return new WaitForSeconds(2);
 							stringForHuntComplete = "Hunt Failed";
-							disableNextButton = false;
+							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
 	savedCash	= PlayerPrefs.GetInt("totalCash");
@@ -1094,7 +1094,7 @@ public class deersMovementScript : MonoBehaviour {
 						yield return new WaitForSeconds(1);
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",12);
 						PlayerPrefs.SetInt("flagForlevelNo12",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -1131,7 +1131,7 @@ public class deersMovementScript : MonoBehaviour {
 
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",13);
 						PlayerPrefs.SetInt("flagForlevelNo13",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -1168,7 +1168,7 @@ public class deersMovementScript : MonoBehaviour {
 
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",14);
 						PlayerPrefs.SetInt("flagForlevelNo14",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -1196,7 +1196,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2 && !flag3){
 						stringForHuntComplete = "Hunt Complete";
 						shooting_Script.huntStatus = false;
-						disableNextButton = true;
+						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",15);
 						PlayerPrefs.SetInt("flagForlevelNo15",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;

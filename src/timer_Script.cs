@@ -28,7 +28,7 @@ public class timer_Script : MonoBehaviour {
 		{
 		restSeconds = 0;
 		deersMovementScript.stringForHuntComplete = "Hunt Failed";
-		deersMovementScript.disableNextButton = false;
+		deersMovementScript.enableNextButton = false;
 		shooting_Script.huntStatus = false;
 		}
 	}
