@@ -46,7 +46,7 @@ public class deersMovementScript : MonoBehaviour {
 	public static int cashForLegShot;
 	
 	[System.NonSerializedAttribute]
-	public static string stringForHuntComplete;
+	public static string stringForHuntResult;
 	[System.NonSerializedAttribute]
 	public static string  stringForHuntFailed ;
 	
@@ -664,7 +664,7 @@ public class deersMovementScript : MonoBehaviour {
 		speed =20;
 		deerhit.animation.CrossFade("run");
 		yield return new WaitForSeconds(2);
-	 	stringForHuntComplete = "Hunt Failed";
+	 	stringForHuntResult = "Hunt Failed";
 	 	shooting_Script.huntStatus = false;
 		enableNextButton = false;
 		resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -707,7 +707,7 @@ public class deersMovementScript : MonoBehaviour {
 				
 		
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",2);
@@ -742,7 +742,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2){
 	
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",3);
@@ -775,7 +775,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2){
 					
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",4);
@@ -809,7 +809,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 ){
 	
 						yield return new WaitForSeconds(1);					
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",5);
@@ -841,7 +841,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 ){
 	
 						yield return new WaitForSeconds(1);					
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						 shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",6);
@@ -877,7 +877,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2){
 						if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);					
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",7);
 						PlayerPrefs.SetInt("flagForlevelNo7",1);
@@ -891,7 +891,7 @@ public class deersMovementScript : MonoBehaviour {
 						}
 						else{
 							yield return new WaitForSeconds(1);
-							stringForHuntComplete = "Hunt Failed";
+							stringForHuntResult = "Hunt Failed";
 							enableNextButton = false;
 						}
 						shooting_Script.huntStatus = false;
@@ -916,7 +916,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 ){
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",8);
 						PlayerPrefs.SetInt("flagForlevelNo8",1);
@@ -929,7 +929,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					else{
 						yield return new WaitForSeconds(2);
-						stringForHuntComplete = "Hunt Failed";
+						stringForHuntResult = "Hunt Failed";
 							enableNextButton = false;
 					}
 					shooting_Script.huntStatus = false;
@@ -955,7 +955,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 ){
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",9);
 						PlayerPrefs.SetInt("flagForlevelNo9",1);
@@ -968,7 +968,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					else{
 						yield return new WaitForSeconds(2);
-						stringForHuntComplete = "Hunt Failed";
+						stringForHuntResult = "Hunt Failed";
 							enableNextButton = false;
 					}
 					shooting_Script.huntStatus = false;
@@ -999,7 +999,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2){
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",10);
 						PlayerPrefs.SetInt("flagForlevelNo10",1);
@@ -1012,7 +1012,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					else{
 						yield return new WaitForSeconds(2);
-							stringForHuntComplete = "Hunt Failed";
+							stringForHuntResult = "Hunt Failed";
 							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
@@ -1045,7 +1045,7 @@ public class deersMovementScript : MonoBehaviour {
 					if(!flag && !flag1 && !flag2){
 					if(flagForSpecificHit){
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",10);
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
@@ -1056,7 +1056,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					else{
 						yield return new WaitForSeconds(2);
-							stringForHuntComplete = "Hunt Failed";
+							stringForHuntResult = "Hunt Failed";
 							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
@@ -1092,7 +1092,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					if(!flag && !flag1 && !flag2 && !flag3){
 						yield return new WaitForSeconds(1);
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",12);
@@ -1129,7 +1129,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					if(!flag && !flag1 && !flag2 && !flag3){
 
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",13);
@@ -1166,7 +1166,7 @@ public class deersMovementScript : MonoBehaviour {
 					}
 					if(!flag && !flag1 && !flag2 && !flag3){
 
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",14);
@@ -1194,7 +1194,7 @@ public class deersMovementScript : MonoBehaviour {
 						flag3 = false;										
 					}
 					if(!flag && !flag1 && !flag2 && !flag3){
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						enableNextButton = true;
 						PlayerPrefs.SetInt("levelNo",15);
@@ -1222,7 +1222,7 @@ public class deersMovementScript : MonoBehaviour {
 						flag3 = false;										
 					}
 					if(!flag && !flag1 && !flag2 && !flag3){
-						stringForHuntComplete = "Hunt Complete";
+						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 						savedCash = PlayerPrefs.GetInt("totalCash");

@@ -66,7 +66,7 @@ public class shooting_Script : MonoBehaviour {
 	scale.z = 1;
 	Matrix4x4 guiMatrix = GUI.matrix;
 	GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
-	GUI.Label(new Rect(originalWidth/2-300, originalHeight/2-400, 600, 150), deersMovementScript.stringForHuntComplete, labelFont);
+	GUI.Label(new Rect(originalWidth/2-300, originalHeight/2-400, 600, 150), deersMovementScript.stringForHuntResult, labelFont);
 	GUI.Label(new Rect(originalWidth/2-300, originalHeight/2-250, 600, 150), deersMovementScript.resultingCash.ToString(), labelFont);
 	if (deersMovementScript.enableNextButton && GUI.Button(new Rect(originalWidth/2-175, originalHeight/2+450, 350, 150), "Next", nextButton))
 		{

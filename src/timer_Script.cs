@@ -27,7 +27,7 @@ public class timer_Script : MonoBehaviour {
 	if (restSeconds <= 0)
 		{
 		restSeconds = 0;
-		deersMovementScript.stringForHuntComplete = "Hunt Failed";
+		deersMovementScript.stringForHuntResult = "Hunt Failed";
 		deersMovementScript.enableNextButton = false;
 		shooting_Script.huntStatus = false;
 		}
