@@ -53,7 +53,6 @@ public class deersMovementScript : MonoBehaviour {
 	
 		[System.NonSerializedAttribute]
 	public static  int resultingCash;
-	private int savedCash;
 	
 	[System.NonSerializedAttribute]
 	public static string  hitonhead;
@@ -669,8 +668,7 @@ public class deersMovementScript : MonoBehaviour {
 		enableNextButton = false;
 		resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	
 	}
 	public void playDiedAnimationDeer (string  hitedDeertag){
@@ -715,8 +713,7 @@ public class deersMovementScript : MonoBehaviour {
 				
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));	
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));	
 	Time.timeScale=0;
 					}
 					PlayerPrefs.SetInt("previousLevel",1);
@@ -749,8 +746,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("flagForlevelNo3",1);
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 		Debug.Log("level Complete");
 		Time.timeScale = 0;
 					}
@@ -786,8 +782,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	Time.timeScale = 0;
 					}
 					PlayerPrefs.SetInt("previousLevel",3);
@@ -818,8 +813,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	Time.timeScale = 0;
 					}
 					PlayerPrefs.SetInt("previousLevel",4);
@@ -850,8 +844,7 @@ public class deersMovementScript : MonoBehaviour {
 	
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	Time.timeScale = 0;
 					}
 					PlayerPrefs.SetInt("previousLevel",5);
@@ -884,8 +877,7 @@ public class deersMovementScript : MonoBehaviour {
 						
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	
 	Time.timeScale = 0;
 						}
@@ -923,8 +915,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 				Time.timeScale = 0;
 					}
 					else{
@@ -962,8 +953,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 		Time.timeScale = 0;
 					}
 					else{
@@ -1006,8 +996,7 @@ public class deersMovementScript : MonoBehaviour {
 		
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 		Time.timeScale = 0;
 					}
 					else{
@@ -1016,8 +1005,7 @@ public class deersMovementScript : MonoBehaviour {
 							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						}
 					shooting_Script.huntStatus = false;
 		Debug.Log("level Complete");
@@ -1050,8 +1038,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("levelNo",10);
 			resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	Time.timeScale = 0;
 					}
 					else{
@@ -1060,8 +1047,7 @@ public class deersMovementScript : MonoBehaviour {
 							enableNextButton = false;
 							resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
 		
-	savedCash	= PlayerPrefs.GetInt("totalCash");
-	PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						}
 					shooting_Script.huntStatus = false;
 		Debug.Log("level Complete");
@@ -1098,8 +1084,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("levelNo",12);
 						PlayerPrefs.SetInt("flagForlevelNo12",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
-						savedCash = PlayerPrefs.GetInt("totalCash");
-						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+						PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						PlayerPrefs.SetInt("previousLevel",11);
 		Debug.Log("level Complete");
 		Time.timeScale = 0;
@@ -1135,8 +1120,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("levelNo",13);
 						PlayerPrefs.SetInt("flagForlevelNo13",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
-						savedCash = PlayerPrefs.GetInt("totalCash");
-						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+						PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						PlayerPrefs.SetInt("previousLevel",12);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1172,8 +1156,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("levelNo",14);
 						PlayerPrefs.SetInt("flagForlevelNo14",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
-						savedCash = PlayerPrefs.GetInt("totalCash");
-						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+						PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						PlayerPrefs.SetInt("previousLevel",13);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1200,8 +1183,7 @@ public class deersMovementScript : MonoBehaviour {
 						PlayerPrefs.SetInt("levelNo",15);
 						PlayerPrefs.SetInt("flagForlevelNo15",1);
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
-						savedCash = PlayerPrefs.GetInt("totalCash");
-						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+						PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						PlayerPrefs.SetInt("previousLevel",14);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;
@@ -1225,8 +1207,7 @@ public class deersMovementScript : MonoBehaviour {
 						stringForHuntResult = "Hunt Complete";
 						shooting_Script.huntStatus = false;
 						resultingCash = reward + cashForLegShot + cashForBodyShot + cashForHeadShot;
-						savedCash = PlayerPrefs.GetInt("totalCash");
-						PlayerPrefs.SetInt("totalCash",(resultingCash + savedCash));
+						PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 						PlayerPrefs.SetInt("previousLevel",15);
 						Debug.Log("level Complete");
 						Time.timeScale = 0;

@@ -40,7 +40,6 @@ public class gunsMovement : MonoBehaviour {
 	/// which hides the gallery buttons.
 	/// </summary>
 	private bool confirmationFlag=true;
-	private int totalDummyCash;
 	public GUIStyle labelFont;
 	/// <summary>
 	/// Index 0 is shown for a locked gun and index 1 for an unlocked one.
@@ -217,21 +216,18 @@ public class gunsMovement : MonoBehaviour {
 					if(counter==1){
 						// Deducts the price from the saved cash, marks the gun owned and selects
 						// it. For example, with 2000 saved, buying the second gun leaves 500.
-						totalDummyCash=PlayerPrefs.GetInt("totalCash")-gun2Price;
-						PlayerPrefs.SetInt("totalCash",totalDummyCash);
+						PlayerPrefs.SetInt("totalCash",PlayerPrefs.GetInt("totalCash")-gun2Price);
 						PlayerPrefs.SetInt("gun2status",1);
                         PlayerPrefs.SetInt("setGun",2);
                         
 					}
 					else if(counter==2){
-						totalDummyCash=PlayerPrefs.GetInt("totalCash")-gun3Price;
-						PlayerPrefs.SetInt("totalCash",totalDummyCash);
+						PlayerPrefs.SetInt("totalCash",PlayerPrefs.GetInt("totalCash")-gun3Price);
                         PlayerPrefs.SetInt("gun3status",1);
                         PlayerPrefs.SetInt("setGun",3);
 					}
 					else if(counter==3){
-						totalDummyCash=PlayerPrefs.GetInt("totalCash")-gun4Price;
-						PlayerPrefs.SetInt("totalCash",totalDummyCash);
+						PlayerPrefs.SetInt("totalCash",PlayerPrefs.GetInt("totalCash")-gun4Price);
                         PlayerPrefs.SetInt("gun4status",1);
                         PlayerPrefs.SetInt("setGun",4);
 				    	}
