@@ -16,7 +16,7 @@ public class TouchLook1 : MonoBehaviour
 	public GUITexture joystickBasePosition;
 	public GUITexture joystickMovePosition;
 	private Vector2 delta;
-	private float rotationZ;
+	private float rotationY;
 	private float rotationX;
 	
 	
@@ -32,15 +32,14 @@ public class TouchLook1 : MonoBehaviour
 			foreach (Touch touch in Input.touches) {
 				if (touch.phase == TouchPhase.Moved && ( !shootButton.HitTest(touch.position) && !joystickMovePosition.HitTest(touch.position) && !joystickBasePosition.HitTest(touch.position))) {
 					delta = touch.deltaPosition;
-					// With delta.x 10, sensitivityX 5 and a 0.02 s frame, this is a 1° turn;
-					// rotationZ feeds the Y axis below.
-					rotationZ=delta.x * sensitivityX * Time.deltaTime;
-					rotationZ = (invertX) ? -rotationZ : rotationZ;
+					// With delta.x 10, sensitivityX 5 and a 0.02 s frame, this is a 1° turn.
+					rotationY=delta.x * sensitivityX * Time.deltaTime;
+					rotationY = (invertX) ? -rotationY : rotationY;
 					rotationX=delta.y * sensitivityY * Time.deltaTime;
 					// The value is negated unless invertY is set, so an upward drag gives a
 					// negative X angle.
 					rotationX = (invertY) ? rotationX : -rotationX;
-									transform.localEulerAngles = transform.localEulerAngles + new Vector3(rotationX, rotationZ, 0);
+									transform.localEulerAngles = transform.localEulerAngles + new Vector3(rotationX, rotationY, 0);
 				}
 							}
 					}

@@ -655,10 +655,10 @@ public class deersMovementScript : MonoBehaviour {
 			}
 	}
 	
-	public IEnumerator playRunAnimationDeer (string  hitedDeertag){
+	public IEnumerator playRunAnimationDeer (string  hitDeerTag){
 		
 		
-	GameObject deerhit =GameObject.FindGameObjectWithTag(hitedDeertag);
+	GameObject deerhit =GameObject.FindGameObjectWithTag(hitDeerTag);
 	Debug.Log(deerhit);
 		speed =20;
 		deerhit.animation.CrossFade("run");
@@ -671,10 +671,10 @@ public class deersMovementScript : MonoBehaviour {
 	PlayerPrefs.SetInt("totalCash",resultingCash + PlayerPrefs.GetInt("totalCash"));
 	
 	}
-	public void playDiedAnimationDeer (string  hitedDeertag){
+	public void playDiedAnimationDeer (string  hitDeerTag){
 		
 		
-	GameObject deerhit =GameObject.FindGameObjectWithTag(hitedDeertag);
+	GameObject deerhit =GameObject.FindGameObjectWithTag(hitDeerTag);
 	StartCoroutine(checkforCurrentDeerHit(deerhit));
 	Debug.Log(deerhit);
 		deerhit.animation.CrossFade("die");

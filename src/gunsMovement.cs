@@ -39,7 +39,7 @@ public class gunsMovement : MonoBehaviour {
 	/// True while the player is browsing. False while the purchase confirmation window is open,
 	/// which hides the gallery buttons.
 	/// </summary>
-	private bool confirmationFlag=true;
+	private bool browsingFlag=true;
 	public GUIStyle labelFont;
 	/// <summary>
 	/// Index 0 is shown for a locked gun and index 1 for an unlocked one.
@@ -92,7 +92,7 @@ public class gunsMovement : MonoBehaviour {
 
 	
 	
-	if(confirmationFlag){
+	if(browsingFlag){
 		     // Next is drawn only while counter is below 3 and Back only while it is above 0,
 		     // which keeps counter between 0 and 3.
 		     if(counter<3)
@@ -134,7 +134,7 @@ public class gunsMovement : MonoBehaviour {
 				   			// Counter cannot change while the window is open, so Yes later charges
 				   			// for this same gun.
 				   			if(PlayerPrefs.GetInt("totalCash")>=gun2Price){
-								confirmationFlag=false;
+								browsingFlag=false;
 								}
 								else
 									Debug.Log("You have not enough money to buy a gun");
@@ -162,7 +162,7 @@ public class gunsMovement : MonoBehaviour {
 														if(GUI.Button(new Rect((scale.x)+originalWidth/2+650,(scale.y)+originalHeight/2+450,350,150),string.Empty,buyGun)){
 																									GameObject.Find("otherSounds").SendMessage("buttonHitSound");
 				   														if(PlayerPrefs.GetInt("totalCash")>=gun3Price){
-																												confirmationFlag=false;
+																												browsingFlag=false;
 																												}
 																												else
 																													Debug.Log("You have not enough money to buy a gun");
@@ -188,7 +188,7 @@ public class gunsMovement : MonoBehaviour {
 													if(GUI.Button(new Rect((scale.x)+originalWidth/2+650,(scale.y)+originalHeight/2+450,350,150),string.Empty,buyGun)){
 																								GameObject.Find("otherSounds").SendMessage("buttonHitSound");
 				   														if(PlayerPrefs.GetInt("totalCash")>=gun4Price){
-																												confirmationFlag=false;
+																												browsingFlag=false;
 																												}
 																												else
 																													Debug.Log("You have not enough money to buy a gun");
@@ -234,13 +234,13 @@ public class gunsMovement : MonoBehaviour {
 
 						// Going back to browse mode redraws the gallery, where the newly unlocked
 						// gun shows Start Hunt instead of Buy.
-						confirmationFlag=true;
+						browsingFlag=true;
 		}
 		
 				// No closes the window without changing cash or ownership.
 				if(GUI.Button(new Rect((scale.x)+originalWidth/2-300,(scale.y)+originalHeight/2+100,582,172),string.Empty,noButton)){
 				GameObject.Find("otherSounds").SendMessage("buttonHitSound");
-		confirmationFlag=true;
+		browsingFlag=true;
 		}
 		}
 	}

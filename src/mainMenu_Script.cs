@@ -21,7 +21,7 @@ public class mainMenu_Script : MonoBehaviour
 	/// <summary>
 	/// When true, OnGUI shows the credits texture and its back button instead of the menu.
 	/// </summary>
-	private bool flag=false;
+	private bool showCredits=false;
 	public GUIStyle labelFont;
 	public GUIStyle muteSound;
 	public GUIStyle changeGunButton;
@@ -62,10 +62,10 @@ public class mainMenu_Script : MonoBehaviour
 			// substitute matrix - only scale is altered from standard
 			GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 			GUI.skin.button.fontSize = 30;
-			if (flag) {
+			if (showCredits) {
 					GUI.DrawTexture (new Rect (0, 0, scale.x + originalWidth, scale.y + originalHeight), credittexture);
 					if (GUI.Button (new Rect (scale.x + originalWidth / 2 -1000 ,scale.y + originalHeight / 2 +550, 128, 128), string.Empty,creditsSkin.GetStyle("back"))) {
-							flag = false;}
+							showCredits = false;}
 				}
 				else {
 
