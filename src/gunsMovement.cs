@@ -59,15 +59,14 @@ public class gunsMovement : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-	    float dummySpeed;
-		dummySpeed = speed*Time.deltaTime;
+	    float step = speed*Time.deltaTime;
 		// Guns are matched to targets in reverse order, so raising counter moves every gun one
 		// target down. With counter at 1, gun[0] heads to target[4] and gun[3] to target[1].
 		// MoveTowards never overshoots, so each gun stops exactly on its target.
-		gun[0].position = Vector3.MoveTowards(gun[0].position, target[counter+3].position, dummySpeed);
-		gun[1].position = Vector3.MoveTowards(gun[1].position, target[counter+2].position, dummySpeed);
-		gun[2].position = Vector3.MoveTowards(gun[2].position, target[counter+1].position, dummySpeed);
-		gun[3].position = Vector3.MoveTowards(gun[3].position, target[counter].position, dummySpeed);
+		gun[0].position = Vector3.MoveTowards(gun[0].position, target[counter+3].position, step);
+		gun[1].position = Vector3.MoveTowards(gun[1].position, target[counter+2].position, step);
+		gun[2].position = Vector3.MoveTowards(gun[2].position, target[counter+1].position, step);
+		gun[3].position = Vector3.MoveTowards(gun[3].position, target[counter].position, step);
 
 		Debug.Log("counting"+counter);
 	

@@ -14,9 +14,7 @@ public class hitPoint_Script : MonoBehaviour {
   void Update () 
   	{  
    
-	bool bulletHit = false;
-	 bulletHit = Physics.SphereCast(transform.position,.2f,transform.forward*speed,out hit);			
-	if (bulletHit)
+	if (Physics.SphereCast(transform.position,.2f,transform.forward*speed,out hit))
 		{						
 		hitPosition.position = hit.point;
 		hitPosition.rotation = Quaternion.LookRotation(hit.normal);
